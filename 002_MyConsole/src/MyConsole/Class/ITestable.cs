@@ -1,0 +1,7 @@
+namespace MyConsole
+{
+    public interface ITestable
+    {
+        void Test2();
+    }
+}

@@ -1,0 +1,23 @@
+using System;
+using MyConsole.MyDelegate;
+
+using System;
+
+namespace MyConsole
+{
+    class Program
+    {
+
+        static void Main(string[] args)
+        {
+            DelegateTest m_Delegate = new DelegateTest();
+            string msg = Console.Read().ToString();
+            m_Delegate.Test();
+            Console.WriteLine();
+            Console.ReadKey();
+
+        }
+
+
+    }
+}
