@@ -15,7 +15,7 @@ namespace MyConsole.Utility
                 Directory.CreateDirectory(path);
             }
             //写入对应的日志文件
-            string filepath = AppDomain.CurrentDomain.BaseDirectory + @"Log\" + DateTime.Now.ToString("yyyy-MM-dd") + ".txt";
+            string filepath = Path.Combine(path, DateTime.Now.ToString("yyyy-MM-dd") + ".txt");
             try
             {
                 using (StreamWriter sr = File.AppendText(filepath))
