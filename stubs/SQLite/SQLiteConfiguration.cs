@@ -43,10 +43,10 @@ namespace Entity
         {
         public override IEnumerable<MigrationStatement> Generate(IEnumerable<MigrationOperation> migrationOperations, string providerManifestToken)
             {
-            var services = SQLiteConfiguration.Services;
+            var manifest = SQLiteConfiguration.Services.GetProviderManifest(providerManifestToken);
             foreach (var table in migrationOperations.OfType<CreateTableOperation>())
                 {
-                var lines = table.Columns.Select(c => Name(c.Name) + (c.IsIdentity ? " INTEGER PRIMARY KEY" : " " + (c.StoreType ?? services.GetProviderManifest(providerManifestToken).GetStoreType(c.TypeUsage).EdmType.Name))).ToList();
+                var lines = table.Columns.Select(c => Name(c.Name) + (c.IsIdentity ? " INTEGER PRIMARY KEY" : " " + (c.StoreType ?? manifest.GetStoreType(c.TypeUsage).EdmType.Name))).ToList();
                 if (!table.Columns.Any(c => c.IsIdentity))
                     lines.Add("PRIMARY KEY " + Names(table.PrimaryKey.Columns));
                 lines.AddRange(migrationOperations.OfType<AddForeignKeyOperation>().Where(k => k.DependentTable == table.Name)
@@ -55,7 +55,7 @@ namespace Entity
                 }
             foreach (var tree in migrationOperations.OfType<HistoryOperation>().SelectMany(h => h.CommandTrees))
                 {
-                var command = services.CreateCommandDefinition(tree).CreateCommand();
+                var command = SQLiteConfiguration.Services.CreateCommandDefinition(tree).CreateCommand();
                 var sql = command.CommandText;
                 foreach (var p in command.Parameters.Cast<DbParameter>().Reverse())
                     sql = sql.Replace(p.ParameterName, p.Value is byte[] bytes ? "X'" + System.Convert.ToHexString(bytes) + "'" : "'" + p.Value.ToString().Replace("'", "''") + "'");
