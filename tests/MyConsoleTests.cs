@@ -10,15 +10,18 @@ namespace Tests
     public class MyConsoleTests
     {
         [Fact]
-        public void ClickIsLoggedByTheAspectAndEndsInFormatException()
+        public void ClickIsLoggedByTheAspectAndRaisesTheEvent()
         {
             string file = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Log", DateTime.Now.ToString("yyyy-MM-dd") + ".txt");
             if (File.Exists(file)) File.Delete(file);
+            var output = new StringWriter();
+            Console.SetOut(output);
 
-            Assert.Throws<FormatException>(() => new DelegateTest().Test());
+            new DelegateTest().Test();
 
+            Assert.Equal("valdavia" + Environment.NewLine, output.ToString());
             var entries = File.ReadAllLines(file).Where(line => line.StartsWith("消息："));
-            Assert.Equal(new[] { "消息：OnEntry。。。。", "消息：OnException。。。。", "消息：OnExit。。。。" }, entries);
+            Assert.Equal(new[] { "消息：OnEntry。。。。", "消息：OnSuccess。。。。", "消息：OnExit。。。。" }, entries);
         }
 
         [Fact]

@@ -18,7 +18,7 @@ namespace MyConsole.MyDelegate
         [LogAttribute]
         public void Onclick()
         {
-            int i = int.Parse("");
+            int.TryParse("", out int i);
 
             if (Btn_Click != null)
             {
