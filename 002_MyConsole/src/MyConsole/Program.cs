@@ -1,8 +1,6 @@
 using System;
 using MyConsole.MyDelegate;
 
-using System;
-
 namespace MyConsole
 {
     class Program
